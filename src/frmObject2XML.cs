@@ -66,8 +66,7 @@ namespace O2XML
             {
                 // Malformed XML or a root element that does not match the type throws
                 // InvalidOperationException, which nothing here catches.
-                YourClassObject = xs.Deserialize(read);
-                return YourClassObject;
+                return xs.Deserialize(read);
             }
         }
 
@@ -93,7 +92,7 @@ namespace O2XML
             xmlStr=CreateXML(ee);
             txtXML.Text = xmlStr;
 
-            MessageBox.Show(xmlStr.ToString());
+            MessageBox.Show(xmlStr);
         }
 
         private void btnXML2Object_Click(object sender, EventArgs e)
